@@ -1,0 +1,42 @@
+namespace ClipClear.Host {
+    
+    /// <summary>
+    /// アプリケーションの設定値を取得する方法を提供します。
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal sealed class AppSettings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static AppSettings defaultInstance = ((AppSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new AppSettings())));
+
+        private static object addedHandlerLockObject = new object();
+
+        private static bool addedHandler;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public AppSettings() {
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        private static void AutoSaveSettings(object sender, global::System.EventArgs evt) {
+            if (global::ClipClear.Host.AppServices.dg.SaveMySettingsOnExit) {
+                global::ClipClear.Host.p.dy.Save();
+            }
+        }
+
+        public static AppSettings Default {
+            get {
+                if ((addedHandler == false)) {
+                    lock (addedHandlerLockObject) {
+                        if ((addedHandler == false)) {
+                            global::ClipClear.Host.AppServices.dg.Shutdown += AutoSaveSettings;
+                            addedHandler = true;
+                        }
+                    }
+                }
+                return defaultInstance;
+            }
+        }
+    }
+}

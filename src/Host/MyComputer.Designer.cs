@@ -1,0 +1,19 @@
+#pragma warning disable 1591
+
+namespace ClipClear.Host {
+    
+    
+    /// <summary>
+    /// MyComputer Computer の生成されたベース クラス
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyComputer : Microsoft.VisualBasic.Devices.Computer {
+        
+        [global::System.Diagnostics.DebuggerHidden()]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public MyComputer() : 
+                base() {
+        }
+    }
+}
