@@ -272,6 +272,13 @@ public partial class MainForm : Form
 			Dispose();
 		}
 
+        // フォームが破棄されたら監視を終了し、トレイアイコンを消す (Mono の NotifyIcon は components に入らない)
+        private void bn(object sender, EventArgs e)
+		{
+			KeyboardHook.UninstallHook();
+			TrayIcon.Dispose();
+		}
+
         private void 貼り付け監視ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 

@@ -29,6 +29,14 @@ namespace ClipClear.Host {
             }
         }
         
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Application")]
+        internal static global::ClipClear.Host.ClipClearApplication dg {
+            [global::System.Diagnostics.DebuggerHidden()]
+            get {
+                return ApplicationProvider.Instance;
+            }
+        }
+        
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.User")]
         internal static global::Microsoft.VisualBasic.ApplicationServices.User User {
             [global::System.Diagnostics.DebuggerHidden()]
@@ -80,6 +88,26 @@ namespace ClipClear.Host {
                         throw new System.ArgumentException("Property can only be set to Nothing");
                     }
                     this.DisposeInstance<global::ClipClear.Core.MainForm>(ref this.MainFormInstance);
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerHidden()]
+            private static T0 af<T0>(T0 instance) where T0 : global::System.Windows.Forms.Form, new() {
+                if (((instance != null) && !instance.IsDisposed)) {
+                    return instance;
+                }
+                if ((formsBeingCreated == null)) {
+                    formsBeingCreated = new global::System.Collections.Hashtable();
+                }
+                if (formsBeingCreated.ContainsKey(typeof(T0))) {
+                    throw new global::System.InvalidOperationException("The form referred to itself during construction from a default instance, which led to infinite recursion.");
+                }
+                formsBeingCreated.Add(typeof(T0), null);
+                try {
+                    return new T0();
+                }
+                finally {
+                    formsBeingCreated.Remove(typeof(T0));
                 }
             }
             

@@ -39,4 +39,20 @@ namespace ClipClear.Host {
             }
         }
     }
+
+    /// <summary>
+    /// AppSettings の既定のインスタンスに p を介してアクセスできるようにします。
+    /// </summary>
+    [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal static class p {
+        
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Settings")]
+        internal static global::ClipClear.Host.AppSettings dy {
+            get {
+                return global::ClipClear.Host.AppSettings.Default;
+            }
+        }
+    }
 }

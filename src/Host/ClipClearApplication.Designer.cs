@@ -19,6 +19,12 @@ namespace ClipClear.Host {
             this.ShutdownStyle = Microsoft.VisualBasic.ApplicationServices.ShutdownMode.AfterMainFormCloses;
         }
         
+        [global::System.STAThreadAttribute()]
+        [global::System.Diagnostics.DebuggerHidden()]
+        internal static void Main(string[] args) {
+            global::ClipClear.Host.AppServices.dg.Run(args);
+        }
+        
         [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         protected override void OnCreateMainForm() {
             this.MainForm = global::ClipClear.Host.AppServices.Forms.MainForm;
