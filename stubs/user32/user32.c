@@ -36,8 +36,10 @@ static int VirtualKey(int keycode)
 
 static void OnRecord(XPointer closure, XRecordInterceptData *data)
 {
-	if (data->category == XRecordStartOfData)
+	if (data->category == XRecordStartOfData) {
+		running = 1;
 		sem_post(&started);
+	}
 	if (data->category == XRecordFromServer) {
 		int type = data->data[0] & 0x7f, vk = VirtualKey(data->data[1]);
 		KeyboardHookStruct msg = { vk, data->data[1], 0, (int)data->server_time, 0 };
@@ -61,11 +63,12 @@ static void *Watch(void *unused)
 		context = XRecordCreateContext(control, 0, &clients, 1, &range, 1);
 		XSync(control, False);
 	}
-	/* 記録が始まったら (XRecordStartOfData) SetWindowsHookEx に戻る */
-	running = context && XRecordEnableContextAsync(dataDisplay, context, OnRecord, NULL);
-	if (!running)
+	/* 記録が始まったら (XRecordStartOfData、ふつうは XRecordEnableContextAsync の中で届く) SetWindowsHookEx に戻る */
+	if (!context || !XRecordEnableContextAsync(dataDisplay, context, OnRecord, NULL)) {
+		stopping = 1;
 		sem_post(&started);
-	while (running && !stopping) {
+	}
+	while (!stopping) {
 		struct pollfd fd = { ConnectionNumber(dataDisplay), POLLIN, 0 };
 		poll(&fd, 1, 50);
 		XRecordProcessReplies(dataDisplay);
