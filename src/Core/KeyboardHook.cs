@@ -29,7 +29,7 @@ namespace ClipClear.Core
 
 		public static bool CheckControlPaste(ref KeyboardHookStruct msg)
 		{
-			if ((msg.VkCode == Microsoft.VisualBasic.Strings.Asc("V")) || (msg.VkCode == Microsoft.VisualBasic.Strings.Asc("v")))
+			if (msg.VkCode == Microsoft.VisualBasic.Strings.Asc("V"))
 			{
 				if ((GetAsyncKeyState(VkControl) & 32768) != 0)
 				{
