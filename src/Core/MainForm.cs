@@ -310,44 +310,54 @@ public partial class MainForm : Form
         {
             PollTimer.Enabled = false;
 
-            // クリップボードの中身を保存
-            if (!_ClipstrInitialized)
+            // クリップボードを読めなくても監視は止めず、次の周期で読み直す
+            try
             {
-                _Clipstr = GetClipData();
-                _ClipstrInitialized = true;
-            }
+                // クリップボードの中身を保存
+                if (!_ClipstrInitialized)
+                {
+                    _Clipstr = GetClipData();
+                    _ClipstrInitialized = true;
+                }
 
-            string ClipEx = GetClipData();
+                string ClipEx = GetClipData();
 
-            if (KeyboardHook.CtrlPressed)
-            {
-                KeyboardHook.CtrlPressed = false;
-                // クリップボードをクリア
-                Clipboard.Clear();
+                if (KeyboardHook.CtrlPressed)
+                {
+                    KeyboardHook.CtrlPressed = false;
+                    // クリップボードをクリア
+                    Clipboard.Clear();
 											_Clipstr = Clipboard.GetText();
-                ClearTimer.Enabled = false;
-            }
-
-            // クリップボードが更新されていたら15秒カウントを開始
-            else if (ClipEx != _Clipstr)
-            {
-                _Clipstr = ClipEx;
-                if (ClearAfterCopyMenuItem.Checked)
-                {
-                    ClearTimer.Enabled = false;
-                    ClearTimer.Interval = 16000;
-                    ClearTimer.Interval = 15000;
-                    ClearTimer.Enabled = true;
-                }
-                else
-                {
                     ClearTimer.Enabled = false;
                 }
 
+                // クリップボードが更新されていたら15秒カウントを開始
+                else if (ClipEx != _Clipstr)
+                {
+                    _Clipstr = ClipEx;
+                    if (ClearAfterCopyMenuItem.Checked)
+                    {
+                        ClearTimer.Enabled = false;
+                        ClearTimer.Interval = 16000;
+                        ClearTimer.Interval = 15000;
+                        ClearTimer.Enabled = true;
+                    }
+                    else
+                    {
+                        ClearTimer.Enabled = false;
+                    }
+
+                }
+                else if (Strings.Mid(ClipEx, 1, 6) == "ttp://")
+                {
+                    Clipboard.SetText("h" + ClipEx);
+                }
             }
-            else if (Strings.Mid(ClipEx, 1, 6) == "ttp://")
+            catch (Exception)
             {
-                Clipboard.SetText("h" + ClipEx);
+                // 読めなかった中身は起動時の中身とも、貼り付けられた中身とも見なさない
+                _ClipstrInitialized = true;
+                KeyboardHook.CtrlPressed = false;
             }
 
             PollTimer.Enabled = true;
@@ -381,8 +391,15 @@ public partial class MainForm : Form
         {
             ClearTimer.Enabled = false;
 
-            // クリップボードをクリア
-            Clipboard.Clear();
+            // クリップボードをクリア (他のアプリが開いていたら次の周期でもう一度)
+            try
+            {
+                Clipboard.Clear();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                ClearTimer.Enabled = true;
+            }
         }
 
         private void コピー後15秒でクリアToolStripMenuItem_Click(object sender, EventArgs e)

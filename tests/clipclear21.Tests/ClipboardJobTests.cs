@@ -54,6 +54,19 @@ public class ClipboardJobTests
     }
 
     [Fact]
+    public void PollingGoesOnAfterAnotherProgramCopiesWhatCannotBeRead()
+    {
+        using (var form = StartForm())
+        {
+            // an image copied by another program: Mono's clipboard throws when it is read
+            Process.Start("sh", "-c \"printf x | xclip -selection clipboard -t image/png\"").WaitForExit();
+            Pump(() => false, 500);
+            Clipboard.SetText("copied after it");
+            Assert.True(Pump(() => form.ClearTimer.Enabled, 1000));
+        }
+    }
+
+    [Fact]
     public void ClearAfterCopySwitchTurnsTheClearOffAndOn()
     {
         using (var form = StartForm())
