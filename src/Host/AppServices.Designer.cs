@@ -30,7 +30,7 @@ namespace ClipClear.Host {
         }
         
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Application")]
-        internal static global::ClipClear.Host.ClipClearApplication dg {
+        internal static global::ClipClear.Host.ClipClearApplication Application {
             [global::System.Diagnostics.DebuggerHidden()]
             get {
                 return ApplicationProvider.Instance;
@@ -76,7 +76,7 @@ namespace ClipClear.Host {
             public global::ClipClear.Core.MainForm MainForm {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 get {
-                    this.MainFormInstance = af<global::ClipClear.Core.MainForm>(this.MainFormInstance);
+                    this.MainFormInstance = CreateInstance<global::ClipClear.Core.MainForm>(this.MainFormInstance);
                     return this.MainFormInstance;
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -92,7 +92,7 @@ namespace ClipClear.Host {
             }
             
             [global::System.Diagnostics.DebuggerHidden()]
-            private static T0 af<T0>(T0 instance) where T0 : global::System.Windows.Forms.Form, new() {
+            private static T0 CreateInstance<T0>(T0 instance) where T0 : global::System.Windows.Forms.Form, new() {
                 if (((instance != null) && !instance.IsDisposed)) {
                     return instance;
                 }

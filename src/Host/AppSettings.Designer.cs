@@ -20,8 +20,8 @@ namespace ClipClear.Host {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         private static void AutoSaveSettings(object sender, global::System.EventArgs evt) {
-            if (global::ClipClear.Host.AppServices.dg.SaveMySettingsOnExit) {
-                global::ClipClear.Host.p.dy.Save();
+            if (global::ClipClear.Host.AppServices.Application.SaveMySettingsOnExit) {
+                global::ClipClear.Host.MySettingsProperty.Settings.Save();
             }
         }
 
@@ -30,7 +30,7 @@ namespace ClipClear.Host {
                 if ((addedHandler == false)) {
                     lock (addedHandlerLockObject) {
                         if ((addedHandler == false)) {
-                            global::ClipClear.Host.AppServices.dg.Shutdown += AutoSaveSettings;
+                            global::ClipClear.Host.AppServices.Application.Shutdown += AutoSaveSettings;
                             addedHandler = true;
                         }
                     }
@@ -41,15 +41,15 @@ namespace ClipClear.Host {
     }
 
     /// <summary>
-    /// AppSettings の既定のインスタンスに p を介してアクセスできるようにします。
+    /// AppSettings の既定のインスタンスに Settings を介してアクセスできるようにします。
     /// </summary>
     [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal static class p {
+    internal static class MySettingsProperty {
         
         [global::System.ComponentModel.Design.HelpKeywordAttribute("My.Settings")]
-        internal static global::ClipClear.Host.AppSettings dy {
+        internal static global::ClipClear.Host.AppSettings Settings {
             get {
                 return global::ClipClear.Host.AppSettings.Default;
             }

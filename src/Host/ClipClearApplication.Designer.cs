@@ -22,7 +22,7 @@ namespace ClipClear.Host {
         [global::System.STAThreadAttribute()]
         [global::System.Diagnostics.DebuggerHidden()]
         internal static void Main(string[] args) {
-            global::ClipClear.Host.AppServices.dg.Run(args);
+            global::ClipClear.Host.AppServices.Application.Run(args);
         }
         
         [global::System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -26,7 +26,7 @@ public class AppStartTests
             form.ExitMenuItem.PerformClick();
         };
 
-        AppServices.dg.Run(new string[0]);
+        AppServices.Application.Run(new string[0]);
 
         Assert.Equal(new[] { "コピー後 15秒経過でクリア ✓", "貼り付けられたら即クリア ✓", "-", "終了" }, menu);
         Assert.NotEqual(0, hookHandle);
