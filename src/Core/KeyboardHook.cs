@@ -1,6 +1,5 @@
 using System;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -16,15 +15,15 @@ namespace ClipClear.Core
 		private static HookProcedure hookProcedure;
 
 		[DllImport("user32", SetLastError = true)]
-		public static extern int UnhookWindowsHookEx(int p0);
+		public static extern int UnhookWindowsHookEx(int hhk);
 
 		[DllImport("user32", SetLastError = true)]
- 		public static extern int SetWindowsHookEx(int p0, HookProcedure p1, int p2, int p3);
+ 		public static extern int SetWindowsHookEx(int idHook, HookProcedure lpfn, int hMod, int dwThreadId);
 		[DllImport("user32", SetLastError = true)]
- 		private static extern short GetAsyncKeyState(int p0);
+ 		private static extern short GetAsyncKeyState(int vKey);
 
 		[DllImport("user32", SetLastError = true)]
- 		private static extern int CallNextHookEx(int p0, int p1, int p2, ref KeyboardHookStruct p3); // CallNextHookEx はコールチェーンの次のフックプロシージャを呼び出します //
+ 		private static extern int CallNextHookEx(int hhk, int nCode, int wParam, ref KeyboardHookStruct lParam); // CallNextHookEx はコールチェーンの次のフックプロシージャを呼び出します //
 		public static bool CtrlPressed = false;
 
 		public static bool CheckControlPaste(ref KeyboardHookStruct msg)
@@ -59,16 +58,15 @@ namespace ClipClear.Core
 
 		public static void UninstallHook()
 		{
-			if (Conversions.ToBoolean(IsHook()))
+			if (IsHook())
 			{
 				UnhookWindowsHookEx(HookHandle);
 			}
 		}
 
-		private static object IsHook()
+		private static bool IsHook()
 		{
-			object returnObj = HookHandle != 0;
-			return returnObj;
+			return HookHandle != 0;
 		}
 
 		public struct KeyboardHookStruct
