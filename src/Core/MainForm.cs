@@ -17,7 +17,7 @@ public partial class MainForm : Form
     public MainForm()
 		{
 			Load += new EventHandler(frmMain_Load);
-			Disposed += new EventHandler(bn);
+			Disposed += new EventHandler(frmMain_Disposed);
 			Shown += new EventHandler(frmMain_Shown);
 			InitializeComponent();
 		}
@@ -273,7 +273,7 @@ public partial class MainForm : Form
 		}
 
         // フォームが破棄されたら監視を終了し、トレイアイコンを消す (Mono の NotifyIcon は components に入らない)
-        private void bn(object sender, EventArgs e)
+        private void frmMain_Disposed(object sender, EventArgs e)
 		{
 			KeyboardHook.UninstallHook();
 			TrayIcon.Dispose();
