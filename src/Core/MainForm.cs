@@ -369,8 +369,7 @@ public partial class MainForm : Form
 
 					if (Clipboard.ContainsFileDropList()) {
 						returnStr = "!f!";
-						var loopTo = Clipboard.GetFileDropList().Count - 1;
-						for (short i = 0; i <= loopTo; i++) {
+						for (short i = 0; i < Clipboard.GetFileDropList().Count; i++) {
 							returnStr = returnStr + Clipboard.GetFileDropList()[i] + ",";
 						}
 					}
